@@ -1,6 +1,5 @@
 namespace BMS.Facade
 {
-    using BMS.Contracts;
     using BMS.Utils;
 
     internal class DateTimeConverter<T>
